@@ -1,0 +1,17 @@
+using IDEA.CommonModels.Interfaces;
+using IDEA.Extensions;
+
+namespace IDEA.CommonModels.Editor
+{
+    /// <summary>
+    /// The caller's limits are only stored as text; Value is not clamped to them.
+    /// </summary>
+    public class EditorSignedItem : EditorItemBase<long>
+    {
+        public EditorSignedItem(ITestExecutiveData data, long min, long max) : base(data)
+        {
+            EditorMin = min.ToString();
+            EditorMax = max.ToString();
+        }
+    }
+}
