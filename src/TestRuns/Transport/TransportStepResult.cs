@@ -74,33 +74,33 @@ public class TransportStepResult : ITEStepResult
     /// If this step has failed, gets the fail type.
     /// </summary>
     [DataMember]
-    public StepFailType? FailType { get; }
+    public StepFailType? FailType { get; private set; }
 
     /// <summary>
     /// If this step was marked as failed as a result of exceeding execution time,
     /// gets the info about timeout criteria and timeout duration.
     /// </summary>
     [DataMember]
-    public StepTimeoutState TimeoutCondition { get; }
+    public StepTimeoutState TimeoutCondition { get; private set; }
 
     /// <summary>
     /// If this step was marked as failed as a result of exceeding number of attempts,
     /// gets the info about maximum allowed number of attempts for the step.
     /// </summary>
     [DataMember]
-    public StepMaxAttemptsState MaxAttemptsCondition { get; }
+    public StepMaxAttemptsState MaxAttemptsCondition { get; private set; }
 
     /// <summary>
     /// Gets the parent step result in step's sub-tree.
     /// </summary>
     [DataMember]
-    public TransportStepResult Parent { get; }
+    public TransportStepResult Parent { get; private set; }
 
     /// <summary>
     /// Gets the child step steps in step's sub-tree.
     /// </summary>
     [DataMember]
-    public IEnumerable<TransportStepResult> Children { get; }
+    public IEnumerable<TransportStepResult> Children { get; private set; }
 
     /// <summary>
     /// Duration of step execution expressed in <b>milliseconds</b>
