@@ -134,12 +134,12 @@ public static class ConnectionParser
             throw new ArgumentException("Could not parse TCP port \"" + port + "\" to an integer value.", nameof(parametersStr));
         }
 
-        if (portValue is < 0 or > 0x7FFF)
+        if (portValue is < 0 or > 0xFFFF)
         {
             throw new ArgumentException("TCP port value must be in the range [0, 65535]", nameof(parametersStr));
         }
 
-        return new TcpConnectionDescriptor(ip, (short)portValue);
+        return new TcpConnectionDescriptor(ip, (ushort)portValue);
 
     }
 

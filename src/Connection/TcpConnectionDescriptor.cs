@@ -8,7 +8,7 @@ namespace IDEA.CommonModels.Connection
     /// </summary>
     /// <param name="IPAddress">The IP Address of the remote end</param>
     /// <param name="Port">The port that the device is listening on</param>
-    public record TcpConnectionDescriptor(string IPAddress, short Port)
+    public record TcpConnectionDescriptor(string IPAddress, ushort Port)
         : IConnectionDescriptor
     {
         /// <inheritdoc />

@@ -29,7 +29,7 @@ public class CSVStepResultColumn : ICSVTestRunColumn
         // The result cell holds a single letter, "P" or "F".
         Result = stepResult.Passed ? "P" : "F";
         Time = $"{stepResult.DurationInSeconds} s";
-        Title = stepResult.StepName;
+        Title = stepResult.StepName ?? string.Empty;
         Details = stepResult?.Details ?? string.Empty;
         Errors = string.Empty;
         Value = string.Empty;

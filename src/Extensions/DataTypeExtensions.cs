@@ -50,7 +50,7 @@ public static class DataTypeExtensions
                 DataType.Double => value.Parse<double>(),
                 DataType.Byte => value.Parse<byte>(),
                 DataType.Boolean => value.Parse<bool>(),
-                DataType.UnsignedInt => value.Parse<ulong>(),
+                DataType.UnsignedInt => value.Parse<uint>(),
                 DataType.Path => value.IsFilePath(false)
                                         ? value.Trim()
                                         : throw new InvalidOperationException("Cannot convert to file path."),

@@ -72,7 +72,7 @@ namespace IDEA.CommonModels.Extensions
                     return bool.FalseString;
 
                 case DataType.UnsignedInt:
-                    return "-10000";
+                    return "0";
 
                 case DataType.Hexadecimal:
                     return "0x0000";

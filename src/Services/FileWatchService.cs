@@ -31,6 +31,7 @@ namespace IDEA.CommonModels.Services
                                                         | NotifyFilters.LastWrite
                                                         | NotifyFilters.CreationTime;
         protected readonly FileSystemWatcher _fileWatcher;
+        private bool _watchEnabled;
 
 
         public FileWatchService()
@@ -85,6 +86,7 @@ namespace IDEA.CommonModels.Services
             if (_fileWatcher == null)
                 return;
 
+            _watchEnabled = false;
             _fileWatcher.EnableRaisingEvents = false;
         }
 
@@ -100,6 +102,7 @@ namespace IDEA.CommonModels.Services
             // Assigning Path throws ArgumentException for a directory that does not exist, and in
             // that case raising stays unchanged.
             _fileWatcher.Path = dirToWatch;
+            _watchEnabled = true;
             _fileWatcher.EnableRaisingEvents = true;
         }
 
@@ -181,12 +184,12 @@ namespace IDEA.CommonModels.Services
                 Log.Error(ex, "An error occurred reading updated file.");
             }
 
-            // Only re enable it if the watcher path still exist
-            if (_fileWatcher.Path == null || !Directory.Exists(_fileWatcher.Path))
+            // Only re enable it if watching was not disabled meanwhile and the watcher path still exist
+            if (!_watchEnabled || _fileWatcher.Path == null || !Directory.Exists(_fileWatcher.Path))
                 return;
 
-            // This is reached only while the directory still exists. Otherwise watching stays off
-            // until EnableBitmapWatch is called again.
+            // This is reached only while watching is enabled and the directory still exists.
+            // Otherwise watching stays off until EnableBitmapWatch is called again.
             _fileWatcher.EnableRaisingEvents = true;
         }
 

@@ -3,6 +3,7 @@ using System.IO.Pipes;
 using System.IO;
 using System.Threading;
 using System.Runtime.Versioning;
+using Serilog;
 
 namespace IDEA.CommonModels.Services
 {
@@ -68,10 +69,24 @@ namespace IDEA.CommonModels.Services
                     // Invoke callback with message, provided there is one
                     _receiveCallback?.Invoke(message);
                 }
+                catch (Exception ex)
+                {
+                    // A client that drops mid-handshake or a failing callback must not end the loop.
+                    Log.Error(ex, "An error occurred serving a pipe client.");
+                }
                 finally
                 {
-                    // Disconnect
-                    pipeServer.WaitForPipeDrain();
+                    try
+                    {
+                        // Disconnect
+                        pipeServer.WaitForPipeDrain();
+                    }
+                    catch (IOException)
+                    {
+                        // The client has already closed its end, as SendToServer does; the broken
+                        // pipe still has to be disconnected.
+                        pipeServer.Disconnect();
+                    }
                     // Disconnecting frees this instance so WaitForConnection can accept the next
                     // client.
                     if (pipeServer.IsConnected)

@@ -12,6 +12,7 @@ public class ConnectionParserTests
         Assert.Equal("127.0.0.1", descriptor.IPAddress);
         Assert.Equal(5025, descriptor.Port);
         Assert.Equal("Tcp://127.0.0.1:5025", descriptor.ToConnectionString());
+        Assert.Equal("Tcp://127.0.0.1:65535", ((TcpConnectionDescriptor)ConnectionParser.GetConnectionData("Tcp://localhost:65535")).ToConnectionString());
     }
 
     [Theory]

@@ -53,6 +53,24 @@ public sealed class FileWatchServiceTests : IDisposable
         Assert.Throws<ArgumentException>(() => service.EnableBitmapWatch(Path.Combine(_folder, "missing")));
     }
 
+    [Fact]
+    public async Task FileWatchService_StaysOffWhenDisabledDuringTheEventDelay()
+    {
+        var service = new RejectingWatchService();
+        var changed = new List<string>();
+        service.OnFileChanged += path => { lock (changed) changed.Add(Path.GetFileName(path)); };
+        service.EnableBitmapWatch(_folder);
+
+        File.WriteAllText(Path.Combine(_folder, "first.bmp"), "pixels");
+        await service.Checked.Task.WaitAsync(_eventTimeout);
+        service.DisableBitmapWatch();
+        await Settle();
+        File.WriteAllText(Path.Combine(_folder, "late.bmp"), "pixels");
+        await Settle();
+
+        Assert.DoesNotContain("late.bmp", changed);
+    }
+
     /// <summary>
     /// Waits out the service's own delay, during which it does not watch.
     /// </summary>
@@ -60,6 +78,12 @@ public sealed class FileWatchServiceTests : IDisposable
 
     private sealed class RejectingWatchService : FileWatchService
     {
-        public override bool IsValidFile(string fileChangedPath) => !fileChangedPath.EndsWith("rejected.bmp");
+        public TaskCompletionSource Checked { get; } = new();
+
+        public override bool IsValidFile(string fileChangedPath)
+        {
+            Checked.TrySetResult();
+            return !fileChangedPath.EndsWith("rejected.bmp");
+        }
     }
 }

@@ -71,12 +71,15 @@ public class ParameterTests
     {
         var hex = new ParameterBase("Mask", DataType.Hexadecimal, defaultValue: "0x10", minValue: "0x01", maxValue: "0x20");
         var message = new ParameterBase("Prompt", DataType.Message, defaultValue: "Hello", minValue: 1);
+        var count = new ParameterBase("Count", DataType.UnsignedInt, defaultValue: 5u);
 
         hex.SetRanges();
         message.SetRanges();
+        count.SetRanges();
 
         Assert.Equal(("0x0000", "0xFFFFFFFF", "0x0000"), (hex.MinValue, hex.MaxValue, hex.DefaultValue));
         Assert.Equal((string.Empty, string.Empty, string.Empty), (message.MinValue, message.MaxValue, message.DefaultValue));
+        Assert.Equal(("0", "10000", "0"), (count.MinValue, count.MaxValue, count.DefaultValue));
     }
 
     [Theory]
