@@ -15,7 +15,7 @@ namespace IDEA.CommonModels
         public static Dictionary<DataType, ObjectWrapperModel> GetDataTypesDictionary()
         {
             Dictionary<DataType, ObjectWrapperModel> dic = new Dictionary<DataType, ObjectWrapperModel>();
-            IEnumerable<ObjectWrapperModel> options = ((DataType[])Enum.GetValues(typeof(DataType))).Cast<DataType>().Select(v => new ObjectWrapperModel(v.ToString(), v));
+            IEnumerable<ObjectWrapperModel> options = ((DataType[])Enum.GetValues(typeof(DataType))).Select(v => new ObjectWrapperModel(v.ToString(), v));
 
             foreach (ObjectWrapperModel option in options)
                 dic.Add((DataType)option.Context, option);

@@ -16,7 +16,7 @@ namespace IDEA.CommonModels
         {
             Dictionary<ParityType, ObjectWrapperModel> dic = new Dictionary<ParityType, ObjectWrapperModel>();
 
-            IEnumerable<ObjectWrapperModel> options = ((ParityType[])Enum.GetValues(typeof(ParityType))).Cast<ParityType>().Select(v => new ObjectWrapperModel(v.ToString(), v));
+            IEnumerable<ObjectWrapperModel> options = ((ParityType[])Enum.GetValues(typeof(ParityType))).Select(v => new ObjectWrapperModel(v.ToString(), v));
 
             foreach (ObjectWrapperModel option in options)
                 dic.Add((ParityType)option.Context, option);
