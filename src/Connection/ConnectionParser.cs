@@ -134,7 +134,7 @@ public static class ConnectionParser
             throw new ArgumentException("Could not parse TCP port \"" + port + "\" to an integer value.", nameof(parametersStr));
         }
 
-        if (portValue is < 0 or > 0xFFFF)
+        if (portValue is < 0 or > ushort.MaxValue)
         {
             throw new ArgumentException("TCP port value must be in the range [0, 65535]", nameof(parametersStr));
         }
@@ -207,7 +207,7 @@ public static class ConnectionParser
 
         if (isAutoPort)
         {
-            Log.Information("Auto port keyword detected ({AutoPortKeyword}) for RS232 connection descriptor.", "AUTO");
+            Log.Information("Auto port keyword detected ({AutoPortKeyword}) for RS232 connection descriptor.", Rs232ConnectionDescriptor.AutoComPort);
         }
 
         if (!isAutoPort && !Regex.IsMatch(com, _comPattern, RegexOptions.IgnoreCase))

@@ -66,7 +66,7 @@ namespace IDEA.CommonModels.Extensions
                     return "-1000.0";
 
                 case DataType.Byte:
-                    return ((byte)0).ToString();
+                    return byte.MinValue.ToString();
 
                 case DataType.Boolean:
                     return bool.FalseString;
@@ -96,7 +96,7 @@ namespace IDEA.CommonModels.Extensions
                     return "1000.0";
 
                 case DataType.Byte:
-                    return ((byte)255).ToString();
+                    return byte.MaxValue.ToString();
 
                 case DataType.Boolean:
                     return bool.TrueString;
